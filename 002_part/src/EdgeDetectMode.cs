@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// Unity stores enum fields as integers, so reordering members changes saved values.
+/// </summary>
+[System.Serializable]
+public enum EdgeDetectMode
+{
+    TriangleDepthNormals,
+    RobertsCrossDepthNormals,
+    SobelDepth,
+    SobelDepthThin,
+    TriangleLuminance
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Unity stores enum fields as integers, so reordering members changes saved values.
+/// </summary>
+[System.Serializable]
+public enum TweakMode34
+{
+    Basic,
+    Complex
+}
