@@ -38,7 +38,7 @@ switch (args.FirstOrDefault())
         Console.Error.WriteLine("usage: example menu|level|options|follow|hudjs [screen=W,H] [click=X,Y] [tap] [clear|crashed|lostObj|outOfTime] [level=N] [move=X,Y,Z] [turn=X,Y,Z,W]");
         return 1;
 }
-foreach (var go in GameObject.scene.ToList())
+foreach (var go in GameObject.scene)
     go.SendMessage("Start");
 foreach (var e in args.Skip(1))
 {
@@ -55,10 +55,9 @@ foreach (var e in args.Skip(1))
         case "turn": target.transform.rotation = new Quaternion(v[0], v[1], v[2], v[3]); break;
         case var flag: typeof(Car).GetField(flag).SetValue(car, true); break;
     }
-    foreach (var go in GameObject.scene.Where(go => go.activeSelf).ToList())
-        go.SendMessage("Update");
-    foreach (var go in GameObject.scene.Where(go => go.activeSelf).ToList())
-        go.SendMessage("OnGUI");
+    foreach (var message in new[] { "Update", "OnGUI" })
+        foreach (var go in GameObject.scene.Where(go => go.activeSelf))
+            go.SendMessage(message);
     if (state != null)
         Console.WriteLine(state());
 }
