@@ -102,7 +102,7 @@ public class JobTests
     {
         new GameObject("HUD").AddComponent<hudscriptjs>();
         var screen = Pass();
-        Assert.Contains(screen, line => line.StartsWith("Label mainbg "));
+        Assert.Contains("Label mainbg (640, 360, 400, 200)", screen);
         Assert.Contains("Button fsdS (100, 100, 100, 100)", screen);
     }
 

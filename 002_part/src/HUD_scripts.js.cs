@@ -24,7 +24,7 @@ public class hudscriptjs : MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.skin = hud1;
-        GUI.Label(new Rect(Screen.height / 2, Screen.width / 2, 400, 200), string.Empty, "mainbg");
+        GUI.Label(new Rect(Screen.width / 2, Screen.height / 2, 400, 200), string.Empty, "mainbg");
         GUI.Button(new Rect(100, 100, 100, 100), "fsdS");
     }
 }
