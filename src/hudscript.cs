@@ -26,7 +26,7 @@ public class hudscript : MonoBehaviour
     {
         GUI.skin = hud1;
         // Looks up the object named Car on every GUI pass. Both panels read its flags.
-        if (((Car)(object)GameObject.Find("Car").GetComponent(typeof(Car))).clear)
+        if (((Car)GameObject.Find("Car").GetComponent(typeof(Car))).clear)
         {
             GUI.Label(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 250, 300, 400), string.Empty, "mainbg");
             // Panel items sit x1 pixels above their base spot. With the default 50, the title top
@@ -54,7 +54,7 @@ public class hudscript : MonoBehaviour
         }
         // The failure panel shows if any of the three flags is set. If clear is also true, both
         // panels are drawn.
-        if (((Car)(object)GameObject.Find("Car").GetComponent(typeof(Car))).lostObj || ((Car)(object)GameObject.Find("Car").GetComponent(typeof(Car))).crashed || ((Car)(object)GameObject.Find("Car").GetComponent(typeof(Car))).outOfTime)
+        if (((Car)GameObject.Find("Car").GetComponent(typeof(Car))).lostObj || ((Car)GameObject.Find("Car").GetComponent(typeof(Car))).crashed || ((Car)GameObject.Find("Car").GetComponent(typeof(Car))).outOfTime)
         {
             PlayerPrefs.SetInt("crash", 1);
             GUI.Label(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 200 - x1, 300, 400), string.Empty, "mainbg");
