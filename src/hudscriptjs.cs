@@ -5,10 +5,6 @@ public class hudscriptjs : MonoBehaviour
 {
     public GUISkin hud1;
 
-    public hudscriptjs()
-    {
-    }
-
     public virtual void Start()
     {
     }
